@@ -10,7 +10,7 @@ namespace SVMBATLauncher
 	class Program
 	{
 		public static String assembPath = new Uri(Assembly.GetExecutingAssembly().CodeBase).AbsolutePath;
-		public static String gamePath = Path.GetDirectoryName(assembPath).Replace("%20", " ");
+		public static String gamePath = Uri.UnescapeDataString(Path.GetDirectoryName(assembPath));
 		public static String batPath = gamePath + "\\SVM.BAT";
 		public static String scummvmINI = gamePath + "\\scummvm.ini";
 		
